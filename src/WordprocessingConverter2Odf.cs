@@ -1,4 +1,7 @@
 using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.IO;
 using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
@@ -6,6 +9,7 @@ using System.Xml.XPath;
 using p = System.Xml.Xsl.Runtime;
 
 
+[GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
 public static partial class WordprocessingConverter2Odf {
     
     private static void Execute3_dir(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
@@ -452,6 +456,173 @@ public static partial class WordprocessingConverter2Odf {
                     break;
                 }
             }
+        }
+    }
+    
+    // The names table and name filters that runtime.GetAtomizedName(i) and runtime.GetNameFilter(i)
+    // read, in the order XmlQueryStaticData reads them.
+    private static byte[] staticData = CreateStaticData();
+    
+    private static Type[] ebTypes = null;
+    
+    private static byte[] CreateStaticData() {
+        string[] names = new string[200];
+        for (int i = 0; i < names.Length; i++) {
+            names[i] = "";
+        }
+        names[1] = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+        names[2] = "rPr";
+        names[3] = "pPr";
+        names[28] = "val";
+        names[189] = "bidi";
+        names[190] = "rFonts";
+        names[196] = "eastAsia";
+        names[197] = "hint";
+        names[198] = "combine";
+        names[199] = "combineBrackets";
+        MemoryStream stream = new MemoryStream();
+        BinaryWriter writer = new BinaryWriter(stream);
+        writer.Write((byte)0);  // format version, an encoded int
+        // Output settings as Mono writes them for a stylesheet it compiles itself: UTF-8, output
+        // method auto-detected.
+        writer.Write(new byte[] { 0xE9, 0xFD, 0, 0, 0, 0, 1, 1, 0x0A, 0xFF, 1, 2, 0x20, 0x20, 0, 0, 0, 1, 3, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1 });
+        writer.Write(0);  // whitespace rules
+        writer.Write(names.Length);
+        foreach (string name in names) {
+            writer.Write(name);
+        }
+        writer.Write(0);  // prefix mappings
+        // Name filters as pairs of encoded name indices (local name, namespace): 25 is element
+        // rPr in w, the others are unused.
+        writer.Write(26);
+        for (int i = 0; i < 26; i++) {
+            writer.Write((byte)(i == 25 ? 2 : 0));
+            writer.Write((byte)(i == 25 ? 1 : 0));
+        }
+        writer.Write(0);  // types
+        writer.Write(0);  // collations
+        writer.Write(0);  // global names
+        writer.Write(0);  // early-bound types
+        return stream.ToArray();
+    }
+    
+    private static void Execute(p.XmlQueryRuntime runtime) {
+        p.DescendantIterator iterator1 = default(p.DescendantIterator);
+        p.XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("office", "styles", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        iterator1.Create(runtime.ExternalContext.DefaultDataSource, runtime.GetTypeFilter(XPathNodeType.Element), false);
+        while (iterator1.MoveNext()) {
+            XPathNavigator navigator1 = iterator1.Current;
+            if (!string.Equals(navigator1.NamespaceURI, runtime.GetAtomizedName(1))) {
+                continue;
+            }
+            if (string.Equals(navigator1.LocalName, runtime.GetAtomizedName(3))) {
+                output.WriteStartElement("style", "paragraph-properties", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
+            }
+            else if (string.Equals(navigator1.LocalName, runtime.GetAtomizedName(2))) {
+                output.WriteStartElement("style", "text-properties", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
+            }
+            else {
+                continue;
+            }
+            Execute11_formatSettings(runtime, navigator1);
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+    }
+    
+    /// <summary>
+    /// Calls the template that each property element child of navigator1 names. Emboss, imprint and
+    /// vanish apply unless their w:val is off, false or 0; kerning applies when its w:val is a
+    /// number other than 0.
+    /// </summary>
+    private static void InsertFormatSettings(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
+        p.NodeKindContentIterator iterator1 = default(p.NodeKindContentIterator);
+        iterator1.Create(navigator1, XPathNodeType.Element);
+        while (iterator1.MoveNext()) {
+            XPathNavigator navigator2 = iterator1.Current;
+            if (!string.Equals(navigator2.NamespaceURI, runtime.GetAtomizedName(1))) {
+                continue;
+            }
+            // An absent w:val reads as "", which is not a number: the toggle is on, kerning is not.
+            string value0 = navigator2.GetAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1));
+            bool isOn = !(string.Equals(value0, "off") || string.Equals(value0, "false") || p.XsltConvert.ToDouble(value0) == 0);
+            switch (navigator2.LocalName) {
+                case "textDirection":
+                    Execute3_dir(runtime, navigator2);
+                    break;
+                case "outline":
+                    Execute4_outlinedText(runtime, navigator2);
+                    break;
+                case "shadow":
+                    Execute5_textShadows(runtime, navigator2);
+                    break;
+                case "emboss":
+                    if (isOn) {
+                        Execute6_embossText(runtime);
+                    }
+                    break;
+                case "imprint":
+                    if (isOn) {
+                        Execute7_imprintText(runtime);
+                    }
+                    break;
+                case "vanish":
+                    if (isOn) {
+                        Execute8_hidden(runtime);
+                    }
+                    break;
+                case "em":
+                    Execute9_em(runtime, navigator2);
+                    break;
+                case "highlight":
+                    Execute10_background_color(runtime, navigator2);
+                    break;
+                case "color":
+                    Execute12_txColor(runtime, navigator2);
+                    break;
+                case "lang":
+                    Execute14_lang(runtime, navigator2);
+                    break;
+                case "w":
+                    Execute15_fontSize(runtime, navigator2);
+                    break;
+                case "kern":
+                    // On and a number: a number other than 0.
+                    if (isOn && !double.IsNaN(p.XsltConvert.ToDouble(value0))) {
+                        Execute16_kerning(runtime);
+                    }
+                    break;
+                case "sz":
+                    Execute17_formatSettingsAcrossRuns(runtime, navigator2);
+                    break;
+                case "szCs":
+                    Execute18_complexFontSize(runtime, navigator2);
+                    break;
+                case "eastAsianLayout":
+                    Execute20_textCombine(runtime, navigator2);
+                    break;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Writes a length given in half-points, halved, followed by the unit: 24 and "pt" give 12pt.
+    /// </summary>
+    private static void ConvertToMeasure(p.XmlQueryRuntime runtime, IList<XPathNavigator> length, XPathNavigator unit) {
+        p.XmlQueryOutput output = runtime.Output;
+        if (length.Count != 0) {
+            output.WriteStringUnchecked(p.XsltConvert.ToString(p.XsltConvert.ToDouble(length[0].Value) / 2) + unit.Value);
+        }
+    }
+    
+    extension(p.XmlQueryRuntime) {
+        // Mono's XmlQueryRuntime keeps its own SyncToNavigator internal.
+        public static XPathNavigator SyncToNavigator(XPathNavigator navigatorThis, XPathNavigator navigatorThat) {
+            if (navigatorThis != null && navigatorThis.MoveTo(navigatorThat)) {
+                return navigatorThis;
+            }
+            return navigatorThat.Clone();
         }
     }
 }
