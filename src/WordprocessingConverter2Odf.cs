@@ -29,7 +29,7 @@ public static partial class WordprocessingConverter2Odf {
             output.WriteStringUnchecked("lr-tb");
         }
         else if (string.Equals(value0, "tbRl")) {
-            output.WriteStringUnchecked("rl-tb");
+            output.WriteStringUnchecked("tb-rl");
         }
         else if (string.Equals(value0, "tbRlV")) {
             output.WriteStringUnchecked("tb-rl");
@@ -90,14 +90,14 @@ public static partial class WordprocessingConverter2Odf {
     private static void Execute6_embossText(p.XmlQueryRuntime runtime) {
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "font-relief", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-        output.WriteStringUnchecked("engraved");
+        output.WriteStringUnchecked("embossed");
         output.WriteEndAttribute();
     }
     
     private static void Execute7_imprintText(p.XmlQueryRuntime runtime) {
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "font-relief", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-        output.WriteStringUnchecked("embossed");
+        output.WriteStringUnchecked("engraved");
         output.WriteEndAttribute();
     }
     
@@ -107,7 +107,7 @@ public static partial class WordprocessingConverter2Odf {
     private static void Execute8_hidden(p.XmlQueryRuntime runtime) {
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("text", "display", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
-        output.WriteStringUnchecked("true");
+        output.WriteStringUnchecked("none");
         output.WriteEndAttribute();
     }
     
@@ -308,9 +308,8 @@ public static partial class WordprocessingConverter2Odf {
         p.XmlQueryOutput output0 = output;
         XPathNavigator vcontext0 = null;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
-        // The value is copied verbatim with no unit added. An absent attribute yields an empty
-        // text-scale.
-        output0.WriteStringUnchecked((vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value : ""));
+        // The value is a percentage. An absent attribute yields an empty text-scale.
+        output0.WriteStringUnchecked((vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value + "%" : ""));
         output.WriteEndAttribute();
     }
     
