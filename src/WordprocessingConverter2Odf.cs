@@ -302,7 +302,7 @@ public static partial class WordprocessingConverter2Odf {
         }
     }
     
-    private static void Execute15_fontSize(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
+    private static void Execute15_textScale(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "text-scale", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
         p.XmlQueryOutput output0 = output;
@@ -323,7 +323,7 @@ public static partial class WordprocessingConverter2Odf {
         output.WriteEndAttribute();
     }
     
-    private static void Execute17_formatSettingsAcrossRuns(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
+    private static void Execute17_fontSize(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
         XPathNavigator vcontext1 = null;
         XPathNavigator vcontext2 = null;
         XPathNavigator vcontext3 = null;
@@ -584,7 +584,7 @@ public static partial class WordprocessingConverter2Odf {
                     Execute14_lang(runtime, navigator2);
                     break;
                 case "w":
-                    Execute15_fontSize(runtime, navigator2);
+                    Execute15_textScale(runtime, navigator2);
                     break;
                 case "kern":
                     // On and a number: a number other than 0.
@@ -593,7 +593,7 @@ public static partial class WordprocessingConverter2Odf {
                     }
                     break;
                 case "sz":
-                    Execute17_formatSettingsAcrossRuns(runtime, navigator2);
+                    Execute17_fontSize(runtime, navigator2);
                     break;
                 case "szCs":
                     Execute18_complexFontSize(runtime, navigator2);
