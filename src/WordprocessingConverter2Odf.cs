@@ -41,7 +41,6 @@ public static partial class WordprocessingConverter2Odf {
         XPathNavigator vcontext0 = null;
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "text-outline", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-        p.XmlQueryOutput output0 = output;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
         string value0 = vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value : null;
         string value2;
@@ -56,7 +55,7 @@ public static partial class WordprocessingConverter2Odf {
         else {
             value2 = "true";
         }
-        output0.WriteStringUnchecked(value2);
+        output.WriteStringUnchecked(value2);
         output.WriteEndAttribute();
     }
     
@@ -64,7 +63,6 @@ public static partial class WordprocessingConverter2Odf {
         XPathNavigator vcontext0 = null;
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("fo", "text-shadow", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
-        p.XmlQueryOutput output0 = output;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
         string value0 = vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value : null;
         string value2;
@@ -79,7 +77,7 @@ public static partial class WordprocessingConverter2Odf {
         else {
             value2 = "#000000 0.2em 0.2em";
         }
-        output0.WriteStringUnchecked(value2);
+        output.WriteStringUnchecked(value2);
         output.WriteEndAttribute();
     }
     
@@ -115,7 +113,6 @@ public static partial class WordprocessingConverter2Odf {
         XPathNavigator vcontext0 = null;
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "text-emphasize", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-        p.XmlQueryOutput output0 = output;
         string value1;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
         string value0 = vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value : null;
@@ -140,7 +137,7 @@ public static partial class WordprocessingConverter2Odf {
                 value1 = "none";
                 break;
         }
-        output0.WriteStringUnchecked(value1);
+        output.WriteStringUnchecked(value1);
         output.WriteEndAttribute();
     }
     
@@ -148,7 +145,6 @@ public static partial class WordprocessingConverter2Odf {
         XPathNavigator vcontext0 = null;
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("fo", "background-color", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
-        p.XmlQueryOutput output0 = output;
         string value1;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
         string value0 = vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value : null;
@@ -210,12 +206,11 @@ public static partial class WordprocessingConverter2Odf {
                 value1 = "transparent";
                 break;
         }
-        output0.WriteStringUnchecked(value1);
+        output.WriteStringUnchecked(value1);
         output.WriteEndAttribute();
     }
     
     private static void Execute11_formatSettings(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
-        p.XmlQueryOutput output = runtime.Output;
         InsertFormatSettings(runtime, navigator1);
     }
     
@@ -229,11 +224,10 @@ public static partial class WordprocessingConverter2Odf {
         // fo:color, and "auto" writes use-window-font-color. An absent attribute writes neither.
         if (vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) && !string.Equals(vcontext0.Value, "auto")) {
             output.WriteStartAttribute("fo", "color", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
-            p.XmlQueryOutput output0 = output;
             string value1 = "#";
             vcontext1 = p.XmlQueryRuntime.SyncToNavigator(vcontext1, navigator1);
             // The value is prefixed without checking it, so "FF0000" becomes "#FF0000".
-            output0.WriteStringUnchecked((value1 + 
+            output.WriteStringUnchecked((value1 + 
                         (vcontext1.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext1.Value : "")));
             output.WriteEndAttribute();
         }
@@ -252,18 +246,16 @@ public static partial class WordprocessingConverter2Odf {
         vcontext1 = p.XmlQueryRuntime.SyncToNavigator(vcontext1, navigator1);
         if (vcontext1.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1))) {
             output.WriteStartAttribute("fo", "language", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
-            p.XmlQueryOutput output0 = output;
             vcontext2 = p.XmlQueryRuntime.SyncToNavigator(vcontext2, navigator1);
             // The split happens at the first hyphen. "en-US" gives language "en" and country "US",
             // and "zh-Hant-TW" gives "zh" and "Hant-TW". A value with no hyphen, such as "en",
             // gives empty strings for both.
-            output0.WriteStringUnchecked(p.XsltFunctions.SubstringBefore((vcontext2.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext2.Value : ""), "-"));
+            output.WriteStringUnchecked(p.XsltFunctions.SubstringBefore((vcontext2.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext2.Value : ""), "-"));
             output.WriteEndAttribute();
             output.WriteStartAttribute("fo", "country", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
-            p.XmlQueryOutput output1 = output;
             XPathNavigator vcontext3 = null;
             vcontext3 = p.XmlQueryRuntime.SyncToNavigator(vcontext3, navigator1);
-            output1.WriteStringUnchecked(p.XsltFunctions.SubstringAfter((vcontext3.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext3.Value : ""), "-"));
+            output.WriteStringUnchecked(p.XsltFunctions.SubstringAfter((vcontext3.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext3.Value : ""), "-"));
             output.WriteEndAttribute();
         }
         XPathNavigator vcontext4 = null;
@@ -272,32 +264,28 @@ public static partial class WordprocessingConverter2Odf {
         // is written only when its own attribute exists.
         if (vcontext4.MoveToAttribute(runtime.GetAtomizedName(189), runtime.GetAtomizedName(1))) {
             output.WriteStartAttribute("style", "language-complex", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-            p.XmlQueryOutput output2 = output;
             XPathNavigator vcontext5 = null;
             vcontext5 = p.XmlQueryRuntime.SyncToNavigator(vcontext5, navigator1);
-            output2.WriteStringUnchecked(p.XsltFunctions.SubstringBefore((vcontext5.MoveToAttribute(runtime.GetAtomizedName(189), runtime.GetAtomizedName(1)) ? vcontext5.Value : ""), "-"));
+            output.WriteStringUnchecked(p.XsltFunctions.SubstringBefore((vcontext5.MoveToAttribute(runtime.GetAtomizedName(189), runtime.GetAtomizedName(1)) ? vcontext5.Value : ""), "-"));
             output.WriteEndAttribute();
             output.WriteStartAttribute("style", "country-complex", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-            p.XmlQueryOutput output3 = output;
             XPathNavigator vcontext6 = null;
             vcontext6 = p.XmlQueryRuntime.SyncToNavigator(vcontext6, navigator1);
-            output3.WriteStringUnchecked(p.XsltFunctions.SubstringAfter((vcontext6.MoveToAttribute(runtime.GetAtomizedName(189), runtime.GetAtomizedName(1)) ? vcontext6.Value : ""), "-"));
+            output.WriteStringUnchecked(p.XsltFunctions.SubstringAfter((vcontext6.MoveToAttribute(runtime.GetAtomizedName(189), runtime.GetAtomizedName(1)) ? vcontext6.Value : ""), "-"));
             output.WriteEndAttribute();
         }
         XPathNavigator vcontext7 = null;
         vcontext7 = p.XmlQueryRuntime.SyncToNavigator(vcontext7, navigator1);
         if (vcontext7.MoveToAttribute(runtime.GetAtomizedName(196), runtime.GetAtomizedName(1))) {
             output.WriteStartAttribute("style", "language-asian", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-            p.XmlQueryOutput output4 = output;
             XPathNavigator vcontext8 = null;
             vcontext8 = p.XmlQueryRuntime.SyncToNavigator(vcontext8, navigator1);
-            output4.WriteStringUnchecked(p.XsltFunctions.SubstringBefore((vcontext8.MoveToAttribute(runtime.GetAtomizedName(196), runtime.GetAtomizedName(1)) ? vcontext8.Value : ""), "-"));
+            output.WriteStringUnchecked(p.XsltFunctions.SubstringBefore((vcontext8.MoveToAttribute(runtime.GetAtomizedName(196), runtime.GetAtomizedName(1)) ? vcontext8.Value : ""), "-"));
             output.WriteEndAttribute();
             output.WriteStartAttribute("style", "country-asian", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-            p.XmlQueryOutput output5 = output;
             XPathNavigator vcontext9 = null;
             vcontext9 = p.XmlQueryRuntime.SyncToNavigator(vcontext9, navigator1);
-            output5.WriteStringUnchecked(p.XsltFunctions.SubstringAfter((vcontext9.MoveToAttribute(runtime.GetAtomizedName(196), runtime.GetAtomizedName(1)) ? vcontext9.Value : ""), "-"));
+            output.WriteStringUnchecked(p.XsltFunctions.SubstringAfter((vcontext9.MoveToAttribute(runtime.GetAtomizedName(196), runtime.GetAtomizedName(1)) ? vcontext9.Value : ""), "-"));
             output.WriteEndAttribute();
         }
     }
@@ -305,11 +293,10 @@ public static partial class WordprocessingConverter2Odf {
     private static void Execute15_textScale(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "text-scale", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-        p.XmlQueryOutput output0 = output;
         XPathNavigator vcontext0 = null;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
         // The value is a percentage. An absent attribute yields an empty text-scale.
-        output0.WriteStringUnchecked((vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value + "%" : ""));
+        output.WriteStringUnchecked((vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext0.Value + "%" : ""));
         output.WriteEndAttribute();
     }
     
@@ -335,7 +322,6 @@ public static partial class WordprocessingConverter2Odf {
         // Output is redirected into a temporary result tree while ConvertToMeasure runs. This lets
         // the converted size be read back once and written to both font-size and font-size-asian.
         runtime.StartRtfConstruction("file:///d:/pptTranslator/Excel/sustenance/sf1/source/Word/Converter/resources/oox2odf/2odf-styles.xsl", out output);
-        p.XmlQueryRuntime runtime0 = runtime;
         p.XmlQueryNodeSequence input1 = null;
         input1 = p.XmlQueryNodeSequence.CreateOrReuse(input1);
         p.XmlQueryNodeSequence input0 = input1;
@@ -346,7 +332,7 @@ public static partial class WordprocessingConverter2Odf {
             input0.AddClone(vcontext1);
             input0 = input1;
         }
-        ConvertToMeasure(runtime0, input1, runtime.TextRtfConstruction("pt", "file:///d:/pptTranslator/Excel/sustenance/sf1/source/Word/Converter/resources/oox2odf/2odf-styles.xsl"));
+        ConvertToMeasure(runtime, input1, runtime.TextRtfConstruction("pt", "file:///d:/pptTranslator/Excel/sustenance/sf1/source/Word/Converter/resources/oox2odf/2odf-styles.xsl"));
         // EndRtfConstruction restores the real output. It must come before WriteStartAttribute, or
         // the attributes would go into the temporary tree.
         XPathNavigator navigator2 = runtime.EndRtfConstruction(out output);
@@ -392,7 +378,6 @@ public static partial class WordprocessingConverter2Odf {
     private static void Execute18_complexFontSize(p.XmlQueryRuntime runtime, XPathNavigator navigator1) {
         p.XmlQueryOutput output = runtime.Output;
         output.WriteStartAttribute("style", "font-size-complex", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-        p.XmlQueryRuntime runtime0 = runtime;
         p.XmlQueryNodeSequence input1 = null;
         input1 = p.XmlQueryNodeSequence.CreateOrReuse(input1);
         p.XmlQueryNodeSequence input0 = input1;
@@ -404,7 +389,7 @@ public static partial class WordprocessingConverter2Odf {
         }
         // There is no result-tree redirection here, so anything ConvertToMeasure writes to the
         // output becomes the value of the attribute opened above.
-        ConvertToMeasure(runtime0, input1, runtime.TextRtfConstruction("pt", "file:///d:/pptTranslator/Excel/sustenance/sf1/source/Word/Converter/resources/oox2odf/2odf-styles.xsl"));
+        ConvertToMeasure(runtime, input1, runtime.TextRtfConstruction("pt", "file:///d:/pptTranslator/Excel/sustenance/sf1/source/Word/Converter/resources/oox2odf/2odf-styles.xsl"));
         output.WriteEndAttribute();
     }
     
