@@ -220,7 +220,7 @@ public static partial class WordprocessingConverter2Odf {
         XPathNavigator vcontext2 = null;
         p.XmlQueryOutput output = runtime.Output;
         vcontext0 = p.XmlQueryRuntime.SyncToNavigator(vcontext0, navigator1);
-        // This condition and the one at 224 are mutually exclusive: a non-"auto" value writes
+        // This condition and the one below are mutually exclusive: a non-"auto" value writes
         // fo:color, and "auto" writes use-window-font-color. An absent attribute writes neither.
         if (vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) && !string.Equals(vcontext0.Value, "auto")) {
             output.WriteStartAttribute("fo", "color", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
