@@ -224,10 +224,9 @@ public static partial class WordprocessingConverter2Odf {
         // fo:color, and "auto" writes use-window-font-color. An absent attribute writes neither.
         if (vcontext0.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) && !string.Equals(vcontext0.Value, "auto")) {
             output.WriteStartAttribute("fo", "color", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
-            string value1 = "#";
             vcontext1 = p.XmlQueryRuntime.SyncToNavigator(vcontext1, navigator1);
             // The value is prefixed without checking it, so "FF0000" becomes "#FF0000".
-            output.WriteStringUnchecked((value1 + 
+            output.WriteStringUnchecked(("#" + 
                         (vcontext1.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? vcontext1.Value : "")));
             output.WriteEndAttribute();
         }
